@@ -54,8 +54,10 @@ namespace LookUpTable
                     lookupTableTree.SelectedContainer != container)
                 {
                     // Deferred through the dispatcher so editing on the old item is closed after
-                    // the tree finishes preparing the new container.
-                    this.Dispatcher.BeginInvoke(() => lookupTableTree.SelectedContainer.IsInEditMode = false);
+                    // the tree finishes preparing the new container. The old item is read now,
+                    // before the new one is selected.
+                    var previous = lookupTableTree.SelectedContainer;
+                    this.Dispatcher.BeginInvoke(() => previous.IsInEditMode = false);
                 }
 
                 // Edit the newly added item

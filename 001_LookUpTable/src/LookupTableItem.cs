@@ -1,0 +1,7 @@
+namespace LookUpTable
+{
+    public class LookupTableItem
+    {
+        public string Name { get; set; }
+    }
+}
