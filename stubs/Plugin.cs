@@ -1,6 +1,5 @@
-// Stand-in for the Silverlight plug-in that hosts the app in a browser, and the start of
-// LookUpTable.exe: `LookUpTable.exe N` shows the page, then clicks Add N times, printing the tree
-// each time.
+// Stand-in for the Silverlight plug-in in a browser, and the start: `LookUpTable.exe N` shows the
+// page, then clicks Add N times, printing the tree each time.
 using System;
 using System.Text;
 using System.Windows;

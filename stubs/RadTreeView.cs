@@ -11,33 +11,22 @@ namespace Telerik.Windows.Controls
     public class RadTreeView
     {
         private readonly List<object> items = new List<object>();
-        private readonly Dictionary<object, RadTreeViewItem> containers = new Dictionary<object, RadTreeViewItem>();
+        private readonly List<RadTreeViewItem> containers = new List<RadTreeViewItem>();
 
         public event EventHandler<RadTreeViewItemPreparedEventArgs> ItemPrepared;
 
+        // Follows the collection's additions.
         public IEnumerable ItemsSource
         {
             set
             {
                 items.Clear();
                 containers.Clear();
-                foreach (object item in value)
-                {
-                    Prepare(item);
-                }
+                Prepare(value);
                 var collection = value as INotifyCollectionChanged;
                 if (collection != null)
                 {
-                    collection.CollectionChanged += (sender, e) =>
-                    {
-                        if (e.Action == NotifyCollectionChangedAction.Add)
-                        {
-                            foreach (object item in e.NewItems)
-                            {
-                                Prepare(item);
-                            }
-                        }
-                    };
+                    collection.CollectionChanged += (sender, e) => Prepare(e.Action == NotifyCollectionChangedAction.Add ? e.NewItems : new object[0]);
                 }
             }
         }
@@ -51,18 +40,20 @@ namespace Telerik.Windows.Controls
 
         public RadTreeViewItem ContainerFromItemRecursive(object item)
         {
-            RadTreeViewItem container;
-            containers.TryGetValue(item, out container);
-            return container;
+            int index = items.IndexOf(item);
+            return index < 0 ? null : containers[index];
         }
 
-        private void Prepare(object item)
+        private void Prepare(IEnumerable added)
         {
-            items.Add(item);
-            containers[item] = new RadTreeViewItem(this);
-            if (ItemPrepared != null)
+            foreach (object item in added)
             {
-                ItemPrepared(this, new RadTreeViewItemPreparedEventArgs());
+                items.Add(item);
+                containers.Add(new RadTreeViewItem(this));
+                if (ItemPrepared != null)
+                {
+                    ItemPrepared(this, new RadTreeViewItemPreparedEventArgs());
+                }
             }
         }
     }

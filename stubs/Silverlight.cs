@@ -1,6 +1,5 @@
 // Stand-in for the Silverlight runtime: only what MainPage and App call. What the plug-in alone
 // does (raising Startup, Loaded and a click, running the dispatcher's queue) is internal.
-using System;
 using System.Collections.Generic;
 using System.Windows.Threading;
 
