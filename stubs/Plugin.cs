@@ -24,11 +24,7 @@ namespace LookUpTable
         internal static UIElement Start(Application app)
         {
             app.RaiseStartup();
-            var control = app.RootVisual as UserControl;
-            if (control != null)
-            {
-                control.RaiseLoaded();
-            }
+            ((UserControl)app.RootVisual).RaiseLoaded();
             return app.RootVisual;
         }
 

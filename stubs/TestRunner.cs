@@ -20,13 +20,9 @@ namespace TestGUI
 		{
 			var manager = new Manager();
 			manager.ActiveBrowser.NavigateTo(url);
-			foreach (var method in test.GetType().GetMethods().OrderBy(method => method.MetadataToken))
+			foreach (var method in test.GetType().GetMethods().Where(method => method.IsDefined(typeof(CodedStepAttribute), false)).OrderBy(method => method.MetadataToken))
 			{
 				var step = (CodedStepAttribute)Attribute.GetCustomAttribute(method, typeof(CodedStepAttribute));
-				if (step == null)
-				{
-					continue;
-				}
 				Console.WriteLine(step.Description);
 				if (step.RequiresSilverlight && SilverlightAppFinder.SilverlightApps(manager.ActiveBrowser).Count == 0)
 				{
