@@ -23,5 +23,14 @@ namespace Tests
             page.butAdd.RaiseClick();
             Assert.Equal("AAA\nBBB\nCCC\n\n [selected] [editing]\n\n", Plugin.Print(page.lookupTableTree));
         }
+
+        [Fact]
+        public void ContainersPreparedAgainAfterAnAddSelectNothing()
+        {
+            var page = (MainPage)Plugin.Start(new App());
+            page.butAdd.RaiseClick();
+            page.lookupTableTree.ItemsSource = page.MyItems;
+            Assert.Equal("AAA\nBBB\nCCC\n\n\n", Plugin.Print(page.lookupTableTree));
+        }
     }
 }

@@ -67,13 +67,14 @@ namespace LookUpTable
                     this.Dispatcher.BeginInvoke(() => container.IsInEditMode = true);
 
                     container.BeginEdit();
+                    onAdd = false;
                 }
             }
         }
 
         private void butAdd_Click_1(object sender, RoutedEventArgs e)
         {
-            // Once set, every later ItemPrepared treats the last item as newly added.
+            // Set until the next ItemPrepared finds the new item's container.
             onAdd = true;
             LookupTableItem item = new LookupTableItem();
             MyItems.Add(item);
