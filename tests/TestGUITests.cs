@@ -8,14 +8,14 @@ using Xunit;
 
 namespace Tests
 {
-	// Serves 001_LookUpTable/web at localhost:56937, where Pages looks for the site.
+	// Serves LookUpTable/web at localhost:56937, where Pages looks for the site.
 	public class Site
 	{
 		private readonly HttpListener listener = new HttpListener();
 
 		public Site()
 		{
-			string web = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_LookUpTable/web");
+			string web = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../LookUpTable/web");
 			listener.Prefixes.Add("http://localhost:56937/");
 			listener.Start();
 			new Thread(() =>
